@@ -50,13 +50,14 @@ namespace MemeSounds.Plugin.Utilities
         #region Hacky shit
         private static bool LoadBNK(byte[] bytes, out uint bnkID)
         {
+            GCHandle pinnedArray = default, aloocated = default;
             try
             {
                 uint bank_size = (uint)bytes.Length;
 
                 // Pinned so the address passed to native code stays fixed. This handle and the
                 // copy's handle are never freed on the success path, so the memory stays pinned.
-                GCHandle pinnedArray = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+                pinnedArray = GCHandle.Alloc(bytes, GCHandleType.Pinned);
                 IntPtr bank_ptr = pinnedArray.AddrOfPinnedObject();
 
                 var long_ptr = bank_ptr.ToInt64();
@@ -65,7 +66,7 @@ namespace MemeSounds.Plugin.Utilities
                 if ((long_ptr & 0xF) != 0)
                 {
                     byte[] buffer = new byte[bytes.Length + 16];
-                    var aloocated = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+                    aloocated = GCHandle.Alloc(buffer, GCHandleType.Pinned);
                     var ptr = aloocated.AddrOfPinnedObject();
 
                     var offset = 0;
@@ -97,10 +98,15 @@ namespace MemeSounds.Plugin.Utilities
                         Log.Warn($"Bank with id '{bnkID}' is already loaded");
                         return true;
                 }
+                // A rejected bank is not kept by the engine, so its memory is unpinned.
+                if (pinnedArray.IsAllocated) pinnedArray.Free();
+                if (aloocated.IsAllocated) aloocated.Free();
                 return false;
             }
             catch (Exception)
             {
+                if (pinnedArray.IsAllocated) pinnedArray.Free();
+                if (aloocated.IsAllocated) aloocated.Free();
                 bnkID = 0;
                 return false;
             }

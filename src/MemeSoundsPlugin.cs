@@ -54,10 +54,10 @@ namespace MemeSounds.Plugin
                 if (!overrideType.IsAssignableFrom(type) || overrideType == type)
                     continue;
 
-                var sounOverride = (SoundOverride)Activator.CreateInstance(type);
-                Utilities.Log.Info($"Adding {sounOverride.GetType().Name}");
+                var soundOverride = (SoundOverride)Activator.CreateInstance(type);
+                Utilities.Log.Info($"Adding {soundOverride.GetType().Name}");
 
-                CustomSoundHandler.Add(sounOverride);
+                CustomSoundHandler.Add(soundOverride);
             }
         }
 

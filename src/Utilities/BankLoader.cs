@@ -50,7 +50,7 @@ namespace MemeSounds.Plugin.Utilities
         #region Hacky shit
         private static bool LoadBNK(byte[] bytes, out uint bnkID)
         {
-            GCHandle pinnedArray = default, aloocated = default;
+            GCHandle pinnedArray = default, pinnedBuffer = default;
             try
             {
                 uint bank_size = (uint)bytes.Length;
@@ -66,8 +66,8 @@ namespace MemeSounds.Plugin.Utilities
                 if ((long_ptr & 0xF) != 0)
                 {
                     byte[] buffer = new byte[bytes.Length + 16];
-                    aloocated = GCHandle.Alloc(buffer, GCHandleType.Pinned);
-                    var ptr = aloocated.AddrOfPinnedObject();
+                    pinnedBuffer = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+                    var ptr = pinnedBuffer.AddrOfPinnedObject();
 
                     var offset = 0;
                     if ((ptr.ToInt64() & 0xF) != 0)
@@ -100,13 +100,13 @@ namespace MemeSounds.Plugin.Utilities
                 }
                 // A rejected bank is not kept by the engine, so its memory is unpinned.
                 if (pinnedArray.IsAllocated) pinnedArray.Free();
-                if (aloocated.IsAllocated) aloocated.Free();
+                if (pinnedBuffer.IsAllocated) pinnedBuffer.Free();
                 return false;
             }
             catch (Exception)
             {
                 if (pinnedArray.IsAllocated) pinnedArray.Free();
-                if (aloocated.IsAllocated) aloocated.Free();
+                if (pinnedBuffer.IsAllocated) pinnedBuffer.Free();
                 bnkID = 0;
                 return false;
             }

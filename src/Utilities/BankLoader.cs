@@ -60,10 +60,9 @@ namespace MemeSounds.Plugin.Utilities
                 pinnedArray = GCHandle.Alloc(bytes, GCHandleType.Pinned);
                 IntPtr bank_ptr = pinnedArray.AddrOfPinnedObject();
 
-                var long_ptr = bank_ptr.ToInt64();
                 // The bank memory is made 16-byte aligned. If the array's address is not, the
                 // bytes are copied into a buffer 16 bytes larger at the next aligned address.
-                if ((long_ptr & 0xF) != 0)
+                if ((bank_ptr.ToInt64() & 0xF) != 0)
                 {
                     byte[] buffer = new byte[bytes.Length + 16];
                     pinnedBuffer = GCHandle.Alloc(buffer, GCHandleType.Pinned);

@@ -9,11 +9,11 @@ using Xunit;
 namespace MemeSounds.Tests
 {
     [Collection(PluginCollection.Name)]
-    public class JobTests
+    public class PluginTests
     {
         private readonly PluginFixture m_fixture;
 
-        public JobTests(PluginFixture fixture)
+        public PluginTests(PluginFixture fixture)
         {
             m_fixture = fixture;
         }
